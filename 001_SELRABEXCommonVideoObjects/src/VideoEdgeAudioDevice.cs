@@ -5,7 +5,6 @@ using SoftwareHouse.CrossFire.Common.Core;
 using SoftwareHouse.CrossFire.Common.ClientInterfaceLayer;
 using SoftwareHouse.CrossFire.Common.DataServiceLayer;
 using System.Runtime.Serialization;
-using SELRABEX.Common.VideoObjectDefinitions;
 using SELRABEX.Common.VideoEdgeDefinitions;
 using SELRABEX.Common.VideoEdgeObjects;
 

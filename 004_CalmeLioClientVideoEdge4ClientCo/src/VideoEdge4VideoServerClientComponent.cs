@@ -4,7 +4,6 @@ using System.Drawing;
 using CalmeLio.Common.VideoEdge4.Objects;
 using SoftwareHouse.CrossFire.Client.Core;
 using SoftwareHouse.CrossFire.Client.VideoClientComponents;
-using SoftwareHouse.CrossFire.Common.Core.Query;
 using System.Windows.Forms;
 
 namespace CalmeLio.Client.VideoEdge4.ClientComponent
@@ -79,7 +78,7 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
                         }
                         else
                         {
-                            stateEnumValue = (int)ver.MonitorState;
+                            stateEnumValue = (int)ver.VE4ServerMonitorState;
                         }
                     }
                 }

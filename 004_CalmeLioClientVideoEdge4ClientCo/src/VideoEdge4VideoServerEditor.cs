@@ -18,7 +18,6 @@ using AmericanDynamics.Sdk;
 using System.Runtime.InteropServices;
 using AmericanDynamics.Sdk.Recorders;
 using SoftwareHouse.CrossFire.Common.ObjectDefinitions;
-using SoftwareHouse.CrossFire.Common.Core.XsdConfigurationStructure;
 
 namespace CalmeLio.Client.VideoEdge4.ClientComponent
 {

@@ -39,5 +39,11 @@ namespace CalmeLio.Common.VideoEdge4.Common
         ProtectionStatusNone = 13,
         [EnumMember]
         ProtectionStatusMonitor = 14,
+        [EnumMember]
+        MonitorStatusRunning = 15,
+        [EnumMember]
+        MonitorStatusNotRunning = 16,
+        [EnumMember]
+        MonitorStatusRunningHasError = 17,
     }
 }

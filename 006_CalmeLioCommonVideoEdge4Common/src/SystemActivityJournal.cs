@@ -39,6 +39,7 @@ namespace CalmeLio.Common.VideoEdge4.Common
 	public enum UnitStatusMessages
 	{
 		NoMsg = 0,
-		VideoRetrieval
+		VideoRetrieval,
+		TransferFileCreateInterruptionMessageBox
 	}
 }
