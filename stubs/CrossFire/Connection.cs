@@ -74,6 +74,7 @@ namespace SoftwareHouse.CrossFire.Common.ClientInterfaceLayer
 
         public void Dispose()
         {
+            if (IsConnected) Trace.WriteLine("Disconnected from the platform server.");
             HeartBeat = false;
             IsConnected = false;
             if (_instance == this) _instance = null;

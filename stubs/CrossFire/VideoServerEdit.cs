@@ -63,8 +63,8 @@ namespace SoftwareHouse.CrossFire.Client.VideoClientComponents
     }
 
     /// <summary>
-    /// The base edit control of a video server: shows the data object's connection fields, Connect asks
-    /// IsUnitPresent, and Saving writes the fields back to the data object.
+    /// The base edit control of a video server: shows the data object's connection fields and writes them back as
+    /// they are edited (as its binding source does) and on Saving; Connect asks IsUnitPresent.
     /// </summary>
     public class VideoServerEditControl : UserControl
     {
@@ -86,6 +86,7 @@ namespace SoftwareHouse.CrossFire.Client.VideoClientComponents
         protected Button importCameraBtn, connectServerBtn;
         protected TimeZoneSelectionControl timeZoneSelectionControl;
         private DataServiceObject _dataObject;
+        private bool _loading;
 
         public VideoServerEditControl()
         {
@@ -141,6 +142,9 @@ namespace SoftwareHouse.CrossFire.Client.VideoClientComponents
             connectServerBtn.Click += (sender, e) => onlineCheckBox.Checked = IsUnitPresent();
             importCameraBtn = new Button { Text = "Import", Visible = false };
             generalTabPage.Controls.AddRange(new Control[] { groupBox2, groupBox4, groupBox1, onlineCheckBox, connectServerBtn, importCameraBtn });
+            foreach (Control field in new Control[] { IPAddress, userNameTxtBox, passwordTxtBox }) field.TextChanged += (sender, e) => WriteFields();
+            livePortNUpdn.ValueChanged += (sender, e) => WriteFields();
+            remotePortNUpdn.ValueChanged += (sender, e) => WriteFields();
         }
 
         /// <summary>The video server being edited; setting it shows its fields.</summary>
@@ -156,20 +160,27 @@ namespace SoftwareHouse.CrossFire.Client.VideoClientComponents
                 _dataObject = value;
                 VideoServer server = value as VideoServer;
                 if (server == null) return;
+                _loading = true;
                 IPAddress.Text = server.IPAddress ?? String.Empty;
                 userNameTxtBox.Text = server.UserID ?? String.Empty;
                 passwordTxtBox.Text = reenterPasswordTextBox.Text = server.DecodedPassword ?? String.Empty;
                 livePortNUpdn.Value = server.LivePort;
                 remotePortNUpdn.Value = server.RemotePort;
                 onlineCheckBox.Checked = server.Online;
+                _loading = false;
             }
         }
 
         /// <summary>Writes the edited fields back to the video server before it is saved.</summary>
         public virtual void Saving(object sender, SaveObjectEventArgs args)
         {
+            WriteFields();
+        }
+
+        private void WriteFields()
+        {
             VideoServer server = DataObject as VideoServer;
-            if (server == null) return;
+            if (server == null || _loading) return;
             server.IPAddress = IPAddress.Text;
             server.UserID = userNameTxtBox.Text;
             server.DecodedPassword = passwordTxtBox.Text;

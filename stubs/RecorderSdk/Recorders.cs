@@ -51,11 +51,8 @@ namespace AmericanDynamics.Sdk
         Recorder CreateVideoEdgeNvr(string address, string userName, string password);
     }
 
-    public class RecorderFactory
-    {
-    }
-
-    public class RecorderFactoryClass : RecorderFactory, IRecorderFactory3
+    /// <summary>Creates recorder sessions; the VideoEdge NVR session answers from the NVR stand-in.</summary>
+    public class RecorderFactory : IRecorderFactory3
     {
         public Recorder CreateVideoEdgeNvr(string address, string userName, string password, int port)
         {
@@ -66,6 +63,10 @@ namespace AmericanDynamics.Sdk
         {
             return new RecorderClass(address, userName, password);
         }
+    }
+
+    public class RecorderFactoryClass : RecorderFactory
+    {
     }
 
     public class RetrieveClipArgsClass
