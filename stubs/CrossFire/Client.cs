@@ -122,20 +122,13 @@ namespace SoftwareHouse.CrossFire.Client.Core
 
         public static Operator TheCurrentOperator { get { return _currentOperator; } }
 
-        /// <summary>
-        /// Creates the component whose [ClientComponent] names the class (or its nearest base class), looking in the
-        /// plug-in assemblies beside the client.
-        /// </summary>
+        /// <summary>The client component classes of the plug-in assemblies beside the client, loaded once.</summary>
+        private static readonly Lazy<Type[]> _components = new Lazy<Type[]>(LoadComponents);
+
+        /// <summary>Creates the component whose [ClientComponent] names the class (or its nearest base class).</summary>
         public static IClientComponent GetComponent(Type objectType, bool registerExecutors)
         {
-            foreach (string plugIn in System.IO.Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
-            {
-                try { Assembly.LoadFrom(plugIn); } catch (BadImageFormatException) { }
-            }
-
-            Type[] components = AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic)
-                .SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } })
-                .Where(t => t.IsDefined(typeof(ClientComponentAttribute), false)).ToArray();
+            Type[] components = _components.Value;
             for (Type type = objectType; type != null; type = type.BaseType)
             {
                 Type component = components.FirstOrDefault(c => ((ClientComponentAttribute)c.GetCustomAttributes(typeof(ClientComponentAttribute), false)[0]).ObjectType == type);
@@ -146,6 +139,18 @@ namespace SoftwareHouse.CrossFire.Client.Core
             }
 
             return null;
+        }
+
+        private static Type[] LoadComponents()
+        {
+            foreach (string plugIn in System.IO.Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
+            {
+                try { Assembly.LoadFrom(plugIn); } catch (BadImageFormatException) { }
+            }
+
+            return AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic)
+                .SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } })
+                .Where(t => t.IsDefined(typeof(ClientComponentAttribute), false)).ToArray();
         }
     }
 }

@@ -60,17 +60,13 @@ namespace SoftwareHouse.CrossFire.Common.Core
 
         public string Name { get; private set; }
 
-        public bool IsConnected { get; private set; }
-
         public virtual void Connect()
         {
-            IsConnected = true;
             Trace.WriteLine("Server component " + Name + " connected.");
         }
 
         public virtual void Shutdown()
         {
-            IsConnected = false;
             Trace.WriteLine("Server component " + Name + " shut down.");
         }
     }

@@ -178,11 +178,6 @@ namespace SoftwareHouse.CrossFire.Common.ClientInterfaceLayer
             _callbacks.Add(Tuple.Create(eventArgsType, objectKey, callback));
         }
 
-        public void UnregisterObjectKeyClientCallback(Type eventArgsType, ObjectKey objectKey, EventHandler callback)
-        {
-            _callbacks.RemoveAll(c => c.Item1 == eventArgsType && c.Item2.Equals(objectKey) && c.Item3 == callback);
-        }
-
         private void RaiseCallbacks(Type eventArgsType, DataServiceObject changed)
         {
             EventArgs args = (EventArgs)Activator.CreateInstance(eventArgsType);

@@ -175,8 +175,6 @@ namespace SoftwareHouse.CrossFire.Client.VideoClientComponents
         /// <summary>The tour shown, when the view shows a tour rather than one camera.</summary>
         public ITourView TourView { get; set; }
 
-        public bool IsConnected { get; private set; }
-
         public virtual void OnLive() { }
 
         public virtual void OnControlActivatedChanged(bool activated) { }
@@ -194,14 +192,12 @@ namespace SoftwareHouse.CrossFire.Client.VideoClientComponents
         /// <summary>The view is connected: its actions are offered.</summary>
         protected virtual void Connect()
         {
-            IsConnected = true;
             foreach (ToolStripItem item in videoCameraToolStrip.Items) item.Enabled = true;
         }
 
         /// <summary>The view is disconnected: only Refresh is offered.</summary>
         protected virtual void Disconnect()
         {
-            IsConnected = false;
             foreach (ToolStripItem item in videoCameraToolStrip.Items) item.Enabled = item == toolStripButtonRefresh;
         }
 
