@@ -1765,6 +1765,7 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
         {
             if (_recorder != null)
             {
+                if (Marshal.IsComObject(_recorder))
                 Marshal.FinalReleaseComObject(_recorder);
                 _recorder = null;
             }
@@ -1777,6 +1778,7 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
         {
             if (_recorder != null)
             {
+                if (Marshal.IsComObject(_recorder))
                 Marshal.FinalReleaseComObject(_recorder);
                 _recorder = null;
             }
@@ -2375,6 +2377,7 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
 
             if (_recorder != null)
             {
+                if (Marshal.IsComObject(_recorder))
                 Marshal.FinalReleaseComObject(_recorder);
                 _recorder = null;
             }

@@ -299,6 +299,7 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
         {
             if (_recorder != null)
             {
+                if (Marshal.IsComObject(_recorder))
                 Marshal.FinalReleaseComObject(_recorder);
                 _recorder = null;
             }

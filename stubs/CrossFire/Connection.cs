@@ -260,7 +260,7 @@ namespace SoftwareHouse.CrossFire.Common.VideoObjects
 
         public int ServerID { get { return (int)(this["ParentObjectID"] ?? 0); } }
 
-        public bool Videoloss { get { return Equals(this["VideoLoss"], true); } set { this["VideoLoss"] = value; } }
+        public bool Videoloss { get { return Equals(this["Videoloss"], true); } set { this["Videoloss"] = value; } }
 
         /// <summary>The monitor state the platform holds for the camera.</summary>
         public VideoCameraMonitorState MonitorState

@@ -165,6 +165,7 @@ namespace VideoEdge.Tests
             {
                 session.Get<Button>("connectServerBtn").PerformClick();
                 session.Get<Button>("importCameraBtn1").PerformClick();
+                session.Get<Button>("importCameraBtn1").PerformClick();
             }
 
             List<VideoEdge4VideoCamera> cameras = Cameras(server);
