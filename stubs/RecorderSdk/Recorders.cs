@@ -225,13 +225,12 @@ namespace AmericanDynamics.Sdk.Recorders
             var result = new ClipRetrieveEventArgs { SourceId = searchId, FileName = fileName, RecorderIp = _address };
             ResultCode login;
             XElement nvr = Login(out login);
-            List<CameraInfo> cameras = nvr == null ? new List<CameraInfo>() : Cameras(nvr);
             if (nvr == null)
             {
                 result.ClipRetrievalError = ClipRetrievalError.OpenSessionFailed;
             }
             else if (args.CameraIndices == null || args.CameraIndices.Length == 0
-                || args.CameraIndices.Any(i => cameras.All(c => c.Index != i)) || args.UtcEndTime < args.UtcStartTime)
+                || args.CameraIndices.Except(Cameras(nvr).Select(c => c.Index)).Any() || args.UtcEndTime < args.UtcStartTime)
             {
                 result.ClipRetrievalError = ClipRetrievalError.InvalidMediaUrl;
             }
