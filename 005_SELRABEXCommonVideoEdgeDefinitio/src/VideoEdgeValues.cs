@@ -38,7 +38,7 @@ namespace SELRABEX.Common.VideoEdgeDefinitions
                 Helper.GetFqdnNamewithAuthDetail(Helper.GetCombinedIPAddressAndPort(fqdnName, livePort), userName, password),
                 camera, mediaType);
             
-            Helper.AddIntQueryParameter(ref filterNvrNameAddress, "commport", communicationPort);
+            Helper.AddIntQueryParameter(ref filterNvrNameAddress, "commport", isSecureConnection ? secureCommunicationPort : communicationPort);
             Helper.AddBoolQueryParameter(ref filterNvrNameAddress, "Warped", fisheyeLens);
 
             return filterNvrNameAddress;

@@ -21,6 +21,8 @@ namespace VideoEdge.Tests
                 VideoEdgeValues.GetNvrMediaAddress(true, "admin", "pw", "nvr.lan", 3, "video", 554, 80, Int32.MinValue, true));
             Assert.Equal("wnvr://admin:pw@nvr.wan:8554/media/3/video/0?commport=8080&Warped=false",
                 VideoEdgeValues.GetNvrMediaAddress(false, "admin", "pw", "nvr.wan", 3, "video", 8554, 8080, 443, false));
+            Assert.Equal("wnvr://admin:pw@nvr.wan:8554/media/3/video/0?commport=443&Warped=false",
+                VideoEdgeValues.GetNvrMediaAddress(false, "admin", "pw", "nvr.wan", 3, "video", 8554, 8080, 443, false, true));
         }
 
         [Fact]
