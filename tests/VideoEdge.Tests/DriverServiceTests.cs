@@ -98,6 +98,8 @@ namespace VideoEdge.Tests
             Assert.Equal(10, MockSolrinixConfigData.MinDelaypMs);
             Assert.Equal(20, MockSolrinixConfigData.MaxDelaypMs);
             Assert.Equal(new TimeSpan(0, 5, 30), MockSolrinixConfigData.TriggerAdd);
+            Assert.Equal(DateTimeKind.Utc, MockSolrinixConfigData.From.Kind);
+            Assert.InRange(MockSolrinixConfigData.To - MockSolrinixConfigData.From, TimeSpan.FromHours(23), TimeSpan.FromHours(25));
         }
 
         [Fact]

@@ -164,7 +164,7 @@ namespace SELRABEX.HardwareInterface.VideoEdgeHardwareInterface.Test
                         values.Add( "Mins", -1 );
                         GetValues( ref reader, ref values );
                         if ( values[ "Days" ] > -1 || values[ "Hours" ] > -1 || values[ "Mins" ] > -1 ) {
-                            From = DateTime.Now;
+                            From = DateTime.Now.ToUniversalTime( );
                         }
                         if ( values[ "Days" ] > -1 ) { From = From.AddDays( -values[ "Days" ] ); }
                         if ( values[ "Hours" ] > -1 ) { From = From.AddHours( -values[ "Hours" ] ); }
