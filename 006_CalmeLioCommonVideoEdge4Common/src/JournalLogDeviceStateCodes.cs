@@ -10,6 +10,7 @@ namespace CalmeLio.Common.VideoEdge4.Common
     [DataContract(Namespace = "CalmeLio.Common.VideoEdge4.Common")]
     public enum JournalLogDeviceStateCodes
     {
+        [EnumMember]
         Unknown = 0,
         [EnumMember()]
         HardDriveFailure = 1,

@@ -1,7 +1,9 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Resources;
+using System.Runtime.Serialization;
 using CalmeLio.Common.VideoEdge4.Common;
 using CalmeLio.Common.VideoEdge4.Objects;
 using SoftwareHouse.CrossFire.Common.ClientInterfaceLayer;
@@ -35,6 +37,12 @@ namespace VideoEdge.Tests
             {
                 Assert.False(string.IsNullOrEmpty(resources.GetString(format.FormatKey)), format.FormatKey);
             }
+
+            var serializer = new DataContractSerializer(typeof(JournalLogDeviceStateCodes));
+            var stream = new MemoryStream();
+            serializer.WriteObject(stream, JournalLogDeviceStateCodes.Unknown);
+            stream.Position = 0;
+            Assert.Equal(JournalLogDeviceStateCodes.Unknown, serializer.ReadObject(stream));
         }
 
         [Fact]
