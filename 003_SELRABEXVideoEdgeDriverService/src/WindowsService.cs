@@ -51,20 +51,32 @@ namespace SELRABEX.VideoEdge.DriverService
                 AppSettingsReader appSettings = new AppSettingsReader();
 
                 // Read values.
-                NvrAppConfig.SkipRecoveredEvents = (bool)appSettings.GetValue("SkipRecoveredEvents", typeof(bool));
-                NvrAppConfig.MinimumTimeBetweenRecoveredEvents = (int)appSettings.GetValue("MinimumTimeBetweenRecoveredEvents", typeof(int));
+                if (ConfigurationManager.AppSettings["SkipRecoveredEvents"] != null)
+                {
+                    NvrAppConfig.SkipRecoveredEvents = (bool)appSettings.GetValue("SkipRecoveredEvents", typeof(bool));
+                }
+                if (ConfigurationManager.AppSettings["MinimumTimeBetweenRecoveredEvents"] != null)
+                {
+                    NvrAppConfig.MinimumTimeBetweenRecoveredEvents = (int)appSettings.GetValue("MinimumTimeBetweenRecoveredEvents", typeof(int));
+                }
                 if (NvrAppConfig.MinimumTimeBetweenRecoveredEvents < 1)
                 {
                     NvrAppConfig.MinimumTimeBetweenRecoveredEvents = 1;
                 }
 
-                NvrAppConfig.MinimumEventGap = (int)appSettings.GetValue("MinimumEventGap", typeof(int));
+                if (ConfigurationManager.AppSettings["MinimumEventGap"] != null)
+                {
+                    NvrAppConfig.MinimumEventGap = (int)appSettings.GetValue("MinimumEventGap", typeof(int));
+                }
                 if (NvrAppConfig.MinimumEventGap < 1)
                 {
                     NvrAppConfig.MinimumEventGap = 1;
                 }
                 
-                NvrAppConfig.EventRecoveryDays = (int)appSettings.GetValue("EventRecoveryDays", typeof(int));
+                if (ConfigurationManager.AppSettings["EventRecoveryDays"] != null)
+                {
+                    NvrAppConfig.EventRecoveryDays = (int)appSettings.GetValue("EventRecoveryDays", typeof(int));
+                }
                 if (NvrAppConfig.EventRecoveryDays < 1)
                 {
                     NvrAppConfig.EventRecoveryDays = 1;
@@ -252,6 +264,7 @@ namespace SELRABEX.VideoEdge.DriverService
                         EventLog.CreateEventSource(sourceName, "Application");
                     }
 
+                    eventLog.Source = sourceName;
                     eventLog.WriteEntry(exceptionDetails.ToString(), EventLogEntryType.Error);
                 }
             }
