@@ -370,6 +370,7 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
             _paneIdCameraIndexPair.Clear();
             _cameras.Clear();
             _servers.Clear();
+            isMixMode = false;
         }
 
 
@@ -497,7 +498,10 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                VideoEdge4ClientTrace.WriteLine(ex.ToString());
+            }
 
             finally
             {
@@ -1022,7 +1026,7 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
                 int start = uri.IndexOf('@') + 1;
                 int end = (uri.IndexOf("media") - 1);
                 int length = end - start;
-                return uri.Substring(start, length);
+                return uri.Substring(start, length).Split(':')[0];
             }
             catch (Exception ex)
             {
@@ -1094,7 +1098,7 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
             {
                 VideoEdge4ClientTrace.WriteLine(ex.ToString());
             }
-            return true;
+            return isParsed;
         }
 
         private Dictionary<int, string> RemoveDuplicateCameras(Dictionary<int, string> selectedPanelIdUriPair)
@@ -1257,19 +1261,19 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
                  }
                 SaveFileDialog saveFileDialog1 = new SaveFileDialog();
                 saveFileDialog1.Filter = "ISO files(*.iso)|*.iso";
-                try
-                {
-                    if (File.Exists(saveFileDialog1.FileName))
-                    {
-                        File.Delete(saveFileDialog1.FileName);
-                    }
-                }
-                catch (IOException)
-                {
-                    MessageBox.Show(Resources.MessageDeleteFileError, Resources.VideoEdge4, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                }
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
+                    try
+                    {
+                        if (File.Exists(saveFileDialog1.FileName))
+                        {
+                            File.Delete(saveFileDialog1.FileName);
+                        }
+                    }
+                    catch (IOException)
+                    {
+                        MessageBox.Show(Resources.MessageDeleteFileError, Resources.VideoEdge4, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
                     int[] cameraIndex = new int[0];
                     List<int> indexList = new List<int>();
                     if (_selectedPaneIdUriPair.Count > 0)
@@ -1644,6 +1648,8 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
                             if (recorder != null)
                             {
                                 recorder.GenerateAlarm(cameraNumber);
+                                if (Marshal.IsComObject(recorder))
+                                Marshal.FinalReleaseComObject(recorder);
                                 recorder = null;
                             }
                         }
@@ -2209,7 +2215,7 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
                 {
                     type = VideoGridType.SingleCameraSquare;
                 }
-                else if (count == 6)
+                else if (count > 4 && count < 7)
                 {
                     type = VideoGridType.TwoByFive;
                 }
@@ -2373,6 +2379,11 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
 
         private void DisposeMediaResource()
         {
+            if (ParentForm != null)
+            {
+                ParentForm.Activated -= ParentForm_Activated;
+                ParentForm.Deactivate -= ParentForm_Deactivate;
+            }
 
 
             if (_recorder != null)

@@ -369,6 +369,10 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
             {
                 components.Dispose();
             }
+            if (_recorder != null && Marshal.IsComObject(_recorder))
+            {
+                Marshal.FinalReleaseComObject(_recorder);
+            }
 
             base.Dispose(disposing);
         }
