@@ -89,17 +89,17 @@ namespace VideoEdge.Tests
         [Fact]
         public void MockVaultSettingsComeFromTheFileBesideTheAssembly()
         {
-            Assert.True(MockSolrinixConfigData.Use);
-            Assert.Equal(3, MockSolrinixConfigData.InstanceMax);
-            Assert.Equal(4, MockSolrinixConfigData.MinVaults);
-            Assert.Equal(7, MockSolrinixConfigData.MaxVaults);
-            Assert.Equal(2, MockSolrinixConfigData.VaultsPerCamera);
-            Assert.True(MockSolrinixConfigData.UsingVaultsPerCamera);
-            Assert.Equal(10, MockSolrinixConfigData.MinDelaypMs);
-            Assert.Equal(20, MockSolrinixConfigData.MaxDelaypMs);
-            Assert.Equal(new TimeSpan(0, 5, 30), MockSolrinixConfigData.TriggerAdd);
-            Assert.Equal(DateTimeKind.Utc, MockSolrinixConfigData.From.Kind);
-            Assert.InRange(MockSolrinixConfigData.To - MockSolrinixConfigData.From, TimeSpan.FromHours(23), TimeSpan.FromHours(25));
+            Assert.True(MockVaultConfigData.Use);
+            Assert.Equal(3, MockVaultConfigData.InstanceMax);
+            Assert.Equal(4, MockVaultConfigData.MinVaults);
+            Assert.Equal(7, MockVaultConfigData.MaxVaults);
+            Assert.Equal(2, MockVaultConfigData.VaultsPerCamera);
+            Assert.True(MockVaultConfigData.UsingVaultsPerCamera);
+            Assert.Equal(10, MockVaultConfigData.MinDelaypMs);
+            Assert.Equal(20, MockVaultConfigData.MaxDelaypMs);
+            Assert.Equal(new TimeSpan(0, 5, 30), MockVaultConfigData.TriggerAdd);
+            Assert.Equal(DateTimeKind.Utc, MockVaultConfigData.From.Kind);
+            Assert.InRange(MockVaultConfigData.To - MockVaultConfigData.From, TimeSpan.FromHours(23), TimeSpan.FromHours(25));
         }
 
         [Fact]

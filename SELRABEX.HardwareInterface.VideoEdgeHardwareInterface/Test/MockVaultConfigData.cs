@@ -47,7 +47,7 @@ namespace SELRABEX.HardwareInterface.VideoEdgeHardwareInterface.Test
         }
     }
 
-    internal static class MockSolrinixConfigData
+    internal static class MockVaultConfigData
     {
         #region Values
         private const String _configFile = "MockVault.Config.xml";
@@ -75,7 +75,7 @@ namespace SELRABEX.HardwareInterface.VideoEdgeHardwareInterface.Test
         private enum TestType { Low, Medium, High, None };
 
         [SuppressMessage( "Microsoft.Performance", "CA1810:InitializeReferenceTypeStaticFieldsInline" )]
-        static MockSolrinixConfigData( )
+        static MockVaultConfigData( )
         {
             From = DateTime.Now.ToUniversalTime( ).AddDays( -2 );
             To = DateTime.Now.ToUniversalTime( );
