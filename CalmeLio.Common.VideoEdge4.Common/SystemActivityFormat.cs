@@ -15,7 +15,7 @@ namespace CalmeLio.Common.VideoEdge4.Common
         {
             get
             {
-                return 5540;
+                return (int)SystemActivityMessageFormats.DriverActivity;
             }
         }
 
@@ -61,7 +61,7 @@ namespace CalmeLio.Common.VideoEdge4.Common
         {
             get
             {
-                return 5540;
+                return (int)SystemErrorMessageFormats.DriverError;
             }
         }
 
