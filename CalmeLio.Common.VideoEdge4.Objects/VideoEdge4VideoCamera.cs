@@ -199,7 +199,7 @@ namespace CalmeLio.Common.VideoEdge4.Objects
 
 			try
 			{
-				IPAddress parsedAddress = System.Net.IPAddress.Parse(IPAddress);
+				System.Net.IPAddress.Parse(IPAddress);
 			}
 			catch (System.FormatException)
 			{

@@ -26,22 +26,22 @@ namespace SELRABEX.Common.VideoEdgeDefinitions
         public static string GetNvrMediaAddress(bool isLan, string userName, string password, string fqdnName,
             int camera, string mediaType, int livePort, int communicationPort, int secureCommunicationPort, bool fisheyeLens,bool isSecureConnection = false)
         {
-            string filterNvrNameAddress = string.Empty;
+            string nvrMediaAddress = string.Empty;
 
             if (string.IsNullOrEmpty(fqdnName) || string.IsNullOrEmpty(mediaType) || camera < 0)
             {
-                return filterNvrNameAddress;
+                return nvrMediaAddress;
             }
 
-            filterNvrNameAddress = string.Format(CultureInfo.InvariantCulture, NvrAddressFormat,
+            nvrMediaAddress = string.Format(CultureInfo.InvariantCulture, NvrAddressFormat,
                 isLan ? LanNvrPrefix : WanNvrPrefix,
                 Helper.GetFqdnNamewithAuthDetail(Helper.GetCombinedIPAddressAndPort(fqdnName, livePort), userName, password),
                 camera, mediaType);
             
-            Helper.AddIntQueryParameter(ref filterNvrNameAddress, "commport", isSecureConnection ? secureCommunicationPort : communicationPort);
-            Helper.AddBoolQueryParameter(ref filterNvrNameAddress, "Warped", fisheyeLens);
+            Helper.AddIntQueryParameter(ref nvrMediaAddress, "commport", isSecureConnection ? secureCommunicationPort : communicationPort);
+            Helper.AddBoolQueryParameter(ref nvrMediaAddress, "Warped", fisheyeLens);
 
-            return filterNvrNameAddress;
+            return nvrMediaAddress;
         }
     }
 }

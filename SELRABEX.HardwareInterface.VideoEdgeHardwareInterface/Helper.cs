@@ -17,9 +17,7 @@ namespace SELRABEX.HardwareInterface.VideoEdgeHardwareInterface
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1811")]
         public static ServerResult UpdateObject(ObjectKey objectKeyToUpdate, string[] propertyNames, object[] propertyValues)
         {
-            var updateResult = SoftwareHouse.CrossFire.Common.ClientInterfaceLayer.ClientServerConnection.Instance.UpdateObject(objectKeyToUpdate, propertyNames, propertyValues);
-
-            return updateResult;
+            return SoftwareHouse.CrossFire.Common.ClientInterfaceLayer.ClientServerConnection.Instance.UpdateObject(objectKeyToUpdate, propertyNames, propertyValues);
         }
 
         /// <summary>
@@ -30,9 +28,7 @@ namespace SELRABEX.HardwareInterface.VideoEdgeHardwareInterface
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1811")]
         public static SoftwareHouse.CrossFire.Common.Core.ServerResult PersistObject(SoftwareHouse.CrossFire.Common.DataServiceLayer.DataServiceObject objectToPersist)
         {
-            var persistResult = SoftwareHouse.CrossFire.Common.ClientInterfaceLayer.ClientServerConnection.Instance.PersistObject(objectToPersist, null);
-
-            return persistResult;
+            return SoftwareHouse.CrossFire.Common.ClientInterfaceLayer.ClientServerConnection.Instance.PersistObject(objectToPersist, null);
         }
         
         /// <summary>
@@ -43,9 +39,7 @@ namespace SELRABEX.HardwareInterface.VideoEdgeHardwareInterface
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1811")]
         public static SoftwareHouse.CrossFire.Common.Core.ServerResult DeleteObject(SoftwareHouse.CrossFire.Common.Core.ObjectKey objectKey)
         {
-            var deleteResult = SoftwareHouse.CrossFire.Common.ClientInterfaceLayer.ClientServerConnection.Instance.DeleteObject(objectKey);
-
-            return deleteResult;
+            return SoftwareHouse.CrossFire.Common.ClientInterfaceLayer.ClientServerConnection.Instance.DeleteObject(objectKey);
         }
 
         /// <summary>

@@ -36,14 +36,12 @@ namespace SELRABEX.HardwareInterface.VideoEdgeHardwareInterface.Test
 
         public String ParseFull( )
         {
-            String val = String.Format( CultureInfo.CurrentCulture, _xmlFull, RuleId, CameraId, ToUnix( Start ).ToString( CultureInfo.CurrentCulture ), ToUnix( End ).ToString( CultureInfo.CurrentCulture ), Convert.ToInt32( VideoAvailable ).ToString( CultureInfo.CurrentCulture ) );
-            return val;
+            return String.Format( CultureInfo.CurrentCulture, _xmlFull, RuleId, CameraId, ToUnix( Start ).ToString( CultureInfo.CurrentCulture ), ToUnix( End ).ToString( CultureInfo.CurrentCulture ), Convert.ToInt32( VideoAvailable ).ToString( CultureInfo.CurrentCulture ) );
         }
 
         public String ParsePart( )
         {
-            String val = String.Format( CultureInfo.CurrentCulture, _xmlPart, RuleId );
-            return val;
+            return String.Format( CultureInfo.CurrentCulture, _xmlPart, RuleId );
         }
     }
 
