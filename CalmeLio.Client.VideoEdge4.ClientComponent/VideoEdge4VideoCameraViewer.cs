@@ -146,15 +146,15 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
             PauseAudio(this);
         }
 
-        private void PauseAudio(VideoEdge4VideoCameraViewer viwerControl)
+        private void PauseAudio(VideoEdge4VideoCameraViewer viewerControl)
         {
-            if (viwerControl.mediaRenderControl != null)
+            if (viewerControl.mediaRenderControl != null)
             {
-                 viwerControl.mediaRenderControl.AudioStreamPause();
+                 viewerControl.mediaRenderControl.AudioStreamPause();
             }
-            if (viwerControl.mediaPlayback != null)
+            if (viewerControl.mediaPlayback != null)
             {
-                 viwerControl.mediaPlayback.AudioStreamPause();
+                 viewerControl.mediaPlayback.AudioStreamPause();
             }
         }
 
@@ -933,8 +933,7 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
                                                                        MediaPlaybackSetPaneLayout(1);
                                                                        OverlayOptions overlayOption = OverlayOptions.ShowDateTime | OverlayOptions.ShowTime | OverlayOptions.ShowStreamId | OverlayOptions.ShowRectangle;
                                                                        mediaPlayback.SetOverlayProperties(overlayOption);
-                                                                       int[] cameraIndex = new int[0];
-                                                                       cameraIndex = new int[]{this.cameraIndex};
+                                                                       int[] cameraIndex = new int[]{this.cameraIndex};
                                                                        HandleCancelSearch();
                                                                        CreateRecorderObjectForClipRetrieval();
                                                                        if (_recorder == null)
@@ -1042,8 +1041,8 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
             {
                 int start = uri.IndexOf("media") + 6;
                 int end = (uri.IndexOf("video") - 1);
-                int lenght = end - start;
-                return Int32.Parse(uri.Substring(start, lenght));
+                int length = end - start;
+                return Int32.Parse(uri.Substring(start, length));
             }
             catch (Exception ex)
             {
@@ -1066,9 +1065,9 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
 
             try
             {
-                Uri validate = new Uri(mediaUri);
-                string userInfo = validate.UserInfo;
-                fqdnName = validate.Host;
+                Uri parsedUri = new Uri(mediaUri);
+                string userInfo = parsedUri.UserInfo;
+                fqdnName = parsedUri.Host;
                 if (!string.IsNullOrEmpty(userInfo) && userInfo.Contains(':'))
                 {
                     string[] credentials = userInfo.Split(new char[] { ':' });
@@ -1078,13 +1077,12 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
                         password = credentials[1];
                     }
                 }
-                if ((validate.Segments.Length > 4) && validate.Segments[2].Length > 1)
+                if ((parsedUri.Segments.Length > 4) && parsedUri.Segments[2].Length > 1)
                 {
-                    string str = validate.Segments[2];
+                    string str = parsedUri.Segments[2];
                     str = str.Remove(str.Length - 1);
                     cameraNumber = Convert.ToInt32(str, CultureInfo.CurrentCulture);
                 }
-                validate = null;
                 if (!string.IsNullOrEmpty(userName) && !string.IsNullOrEmpty(password) && !string.IsNullOrEmpty(fqdnName) && cameraNumber > -1)
                 {
                     return true;
@@ -1101,39 +1099,38 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
             return isParsed;
         }
 
-        private Dictionary<int, string> RemoveDuplicateCameras(Dictionary<int, string> selectedPanelIdUriPair)
+        private Dictionary<int, string> RemoveDuplicateCameras(Dictionary<int, string> selectedPaneIdUriPair)
         {
-            int numberOfCameras = selectedPanelIdUriPair.Count;
-            var kp = new List<KeyValuePair<int, string>>();
-            kp = selectedPanelIdUriPair.ToList();
-            Dictionary<int, string> transitionList = new Dictionary<int, string>();
+            int numberOfCameras = selectedPaneIdUriPair.Count;
+            var paneIdUriPairs = selectedPaneIdUriPair.ToList();
+            Dictionary<int, string> uniquePaneIdUriPair = new Dictionary<int, string>();
             for (int i = 0; i < numberOfCameras; i++)
             {
-                if (!transitionList.ContainsValue(kp[i].Value))
+                if (!uniquePaneIdUriPair.ContainsValue(paneIdUriPairs[i].Value))
                 {
-                    transitionList.Add(kp[i].Key, kp[i].Value);
+                    uniquePaneIdUriPair.Add(paneIdUriPairs[i].Key, paneIdUriPairs[i].Value);
                 }
             }
-            return transitionList;
+            return uniquePaneIdUriPair;
         }
 
-        private bool ValidateMultiVideoServer(Dictionary<int, string> iPair)
+        private bool ValidateMultiVideoServer(Dictionary<int, string> paneIdUriPair)
         {
             try
             {
-                string iPAdress = string.Empty;
-                foreach (var value in iPair.Values)
+                string ipAddress = string.Empty;
+                foreach (var value in paneIdUriPair.Values)
                 {
                     string newIPAddress = GetIPAddressByUri(value);
-                    if (iPAdress != string.Empty && iPAdress != newIPAddress)
+                    if (ipAddress != string.Empty && ipAddress != newIPAddress)
                     {
                         return true;
                     }
-                    iPAdress = newIPAddress;
+                    ipAddress = newIPAddress;
                 }
-                if (iPAdress != string.Empty)
+                if (ipAddress != string.Empty)
                 {
-                    videoServerAddress = iPAdress;
+                    videoServerAddress = ipAddress;
                 }
 
             }
@@ -1470,23 +1467,23 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
                 {
                     if (!isMixMode)
                     {
-                        var iPair = new Dictionary<int, string>();
+                        var uniquePaneIdUriPair = new Dictionary<int, string>();
                         playbackMode = 1;
                         if (_allPaneIdUriPair.Count > 0)
                         {
                             // judge the selected cameras is more than orginial number. In case that use plus the camera more then orginal number.
                             if (_selectedPaneIdUriPair.Count > 0)
                             {
-                                iPair = RemoveDuplicateCameras(_selectedPaneIdUriPair);
-                                if (iPair.Count > 1 && iPair.Count < 5)
+                                uniquePaneIdUriPair = RemoveDuplicateCameras(_selectedPaneIdUriPair);
+                                if (uniquePaneIdUriPair.Count > 1 && uniquePaneIdUriPair.Count < 5)
                                 {
                                     playbackMode = 4;
                                 }
-                                else if (iPair.Count > 4 && iPair.Count < 10)
+                                else if (uniquePaneIdUriPair.Count > 4 && uniquePaneIdUriPair.Count < 10)
                                 {
                                     playbackMode = 9;
                                 }
-                                else if (iPair.Count > 9 && iPair.Count < 17)
+                                else if (uniquePaneIdUriPair.Count > 9 && uniquePaneIdUriPair.Count < 17)
                                 {
                                     playbackMode = 16;
                                 }
@@ -1500,7 +1497,7 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
 
                         }
 
-                        if (ValidateMultiVideoServer(iPair))
+                        if (ValidateMultiVideoServer(uniquePaneIdUriPair))
                         {
                             MessageBox.Show(Resources.MessageCannotSelectDifferentServer, Resources.VideoEdge4, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             toolStripButtonRetrieveVideo.Checked = false;
@@ -1631,9 +1628,8 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
             {
                 if (_selectedPaneIdUriPair.Count > 0)
                 {
-                    var iPair = new Dictionary<int, string>();
-                    iPair = RemoveDuplicateCameras(_selectedPaneIdUriPair);
-                    foreach (var value in iPair.Values)
+                    var uniquePaneIdUriPair = RemoveDuplicateCameras(_selectedPaneIdUriPair);
+                    foreach (var value in uniquePaneIdUriPair.Values)
                     {
                         string fqdnName;
                         string userName;
@@ -1649,7 +1645,7 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
                             {
                                 recorder.GenerateAlarm(cameraNumber);
                                 if (Marshal.IsComObject(recorder))
-                                Marshal.FinalReleaseComObject(recorder);
+                                    Marshal.FinalReleaseComObject(recorder);
                                 recorder = null;
                             }
                         }
@@ -1712,8 +1708,7 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
                 }
                 else if (mode == 6)
                 {
-                    string mAdv = "<?xml version='1.0' encoding='utf-8' ?><Layout xmlns='urn:VideoLayoutSchema' Name='1x5' Rows='3' Columns='3' AspectRatio='4:3'><Pane Id='0' RowSpan='2' ColumnSpan='2' RowNumber='0' ColumnNumber='0' IsMasterPane='true' /><Pane Id='1' RowSpan='1' ColumnSpan='1' RowNumber='0' ColumnNumber='2' IsMasterPane='false' /><Pane Id='2' RowSpan='1' ColumnSpan='1' RowNumber='1' ColumnNumber='2' IsMasterPane='false' /><Pane Id='3' RowSpan='1' ColumnSpan='1' RowNumber='2' ColumnNumber='0' IsMasterPane='false' /><Pane Id='4' RowSpan='1' ColumnSpan='1' RowNumber='2' ColumnNumber='1' IsMasterPane='false' /><Pane Id='5' RowSpan='1' ColumnSpan='1' RowNumber='2' ColumnNumber='2' IsMasterPane='false' /></Layout>";
-                    mediaRenderControl.SetPaneLayout(mAdv);
+                    mediaRenderControl.SetPaneLayout("<?xml version='1.0' encoding='utf-8' ?><Layout xmlns='urn:VideoLayoutSchema' Name='1x5' Rows='3' Columns='3' AspectRatio='4:3'><Pane Id='0' RowSpan='2' ColumnSpan='2' RowNumber='0' ColumnNumber='0' IsMasterPane='true' /><Pane Id='1' RowSpan='1' ColumnSpan='1' RowNumber='0' ColumnNumber='2' IsMasterPane='false' /><Pane Id='2' RowSpan='1' ColumnSpan='1' RowNumber='1' ColumnNumber='2' IsMasterPane='false' /><Pane Id='3' RowSpan='1' ColumnSpan='1' RowNumber='2' ColumnNumber='0' IsMasterPane='false' /><Pane Id='4' RowSpan='1' ColumnSpan='1' RowNumber='2' ColumnNumber='1' IsMasterPane='false' /><Pane Id='5' RowSpan='1' ColumnSpan='1' RowNumber='2' ColumnNumber='2' IsMasterPane='false' /></Layout>");
                 }
                 else if (mode == 9)
                 {
@@ -1721,8 +1716,7 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
                 }
                 else if (mode == 10)
                 {
-                    string mAdv = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><Layout xmlns='urn:VideoLayoutSchema' Name='2x8' Rows='4' Columns='4' AspectRatio='4:3'><Pane Id='0' RowSpan='2' ColumnSpan='2' RowNumber='0' ColumnNumber='0' IsMasterPane='true' /><Pane Id='1' RowSpan='2' ColumnSpan='2' RowNumber='0' ColumnNumber='2' IsMasterPane='false' /><Pane Id='2' RowSpan='1' ColumnSpan='1' RowNumber='2' ColumnNumber='0' IsMasterPane='false' /><Pane Id='3' RowSpan='1' ColumnSpan='1' RowNumber='2' ColumnNumber='1' IsMasterPane='false' /><Pane Id='4' RowSpan='1' ColumnSpan='1' RowNumber='2' ColumnNumber='2' IsMasterPane='false' /><Pane Id='5' RowSpan='1' ColumnSpan='1' RowNumber='2' ColumnNumber='3' IsMasterPane='false' /><Pane Id='6' RowSpan='1' ColumnSpan='1' RowNumber='3' ColumnNumber='0' IsMasterPane='false' /><Pane Id='7' RowSpan='1' ColumnSpan='1' RowNumber='3' ColumnNumber='1' IsMasterPane='false' /><Pane Id='8' RowSpan='1' ColumnSpan='1' RowNumber='3' ColumnNumber='2' IsMasterPane='false' /><Pane Id='9' RowSpan='1' ColumnSpan='1' RowNumber='3' ColumnNumber='3' IsMasterPane='false' /></Layout>";
-                    mediaRenderControl.SetPaneLayout(mAdv);
+                    mediaRenderControl.SetPaneLayout("<?xml version=\"1.0\" encoding=\"utf-8\" ?><Layout xmlns='urn:VideoLayoutSchema' Name='2x8' Rows='4' Columns='4' AspectRatio='4:3'><Pane Id='0' RowSpan='2' ColumnSpan='2' RowNumber='0' ColumnNumber='0' IsMasterPane='true' /><Pane Id='1' RowSpan='2' ColumnSpan='2' RowNumber='0' ColumnNumber='2' IsMasterPane='false' /><Pane Id='2' RowSpan='1' ColumnSpan='1' RowNumber='2' ColumnNumber='0' IsMasterPane='false' /><Pane Id='3' RowSpan='1' ColumnSpan='1' RowNumber='2' ColumnNumber='1' IsMasterPane='false' /><Pane Id='4' RowSpan='1' ColumnSpan='1' RowNumber='2' ColumnNumber='2' IsMasterPane='false' /><Pane Id='5' RowSpan='1' ColumnSpan='1' RowNumber='2' ColumnNumber='3' IsMasterPane='false' /><Pane Id='6' RowSpan='1' ColumnSpan='1' RowNumber='3' ColumnNumber='0' IsMasterPane='false' /><Pane Id='7' RowSpan='1' ColumnSpan='1' RowNumber='3' ColumnNumber='1' IsMasterPane='false' /><Pane Id='8' RowSpan='1' ColumnSpan='1' RowNumber='3' ColumnNumber='2' IsMasterPane='false' /><Pane Id='9' RowSpan='1' ColumnSpan='1' RowNumber='3' ColumnNumber='3' IsMasterPane='false' /></Layout>");
                 }
                 else if (mode == 16)
                 {
@@ -1772,7 +1766,7 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
             if (_recorder != null)
             {
                 if (Marshal.IsComObject(_recorder))
-                Marshal.FinalReleaseComObject(_recorder);
+                    Marshal.FinalReleaseComObject(_recorder);
                 _recorder = null;
             }
             RecorderFactory recorderFactory = new RecorderFactoryClass();
@@ -1785,7 +1779,7 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
             if (_recorder != null)
             {
                 if (Marshal.IsComObject(_recorder))
-                Marshal.FinalReleaseComObject(_recorder);
+                    Marshal.FinalReleaseComObject(_recorder);
                 _recorder = null;
             }
             RecorderFactory recorderFactory = new RecorderFactoryClass();
@@ -1809,16 +1803,15 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
             string streamUri = BuildVideoEdgeNvrUri(cameraIndex);
             if (mediaRenderControl != null)
             {
-                MediaResultCode httpCode = (MediaResultCode)(-9999);
-                httpCode = mediaRenderControl.MediaStreamStop(paneId);
-                if (httpCode != MediaResultCode.Success)
+                MediaResultCode resultCode = mediaRenderControl.MediaStreamStop(paneId);
+                if (resultCode != MediaResultCode.Success)
                 {
-                    VideoEdge4ClientTrace.WriteLine(httpCode.ToString());
+                    VideoEdge4ClientTrace.WriteLine(resultCode.ToString());
                 }
-                httpCode = mediaRenderControl.MediaStreamRender(paneId, streamUri);
-                if (httpCode != MediaResultCode.Success)
+                resultCode = mediaRenderControl.MediaStreamRender(paneId, streamUri);
+                if (resultCode != MediaResultCode.Success)
                 {
-                    VideoEdge4ClientTrace.WriteLine(httpCode.ToString());
+                    VideoEdge4ClientTrace.WriteLine(resultCode.ToString());
                 }
             }
         }
@@ -1827,16 +1820,15 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
         {
             if (mediaRenderControl != null)
             {
-                MediaResultCode httpCode = (MediaResultCode)(-9999);
-                httpCode = mediaRenderControl.MediaStreamStop(paneId);
-                if (httpCode != MediaResultCode.Success)
+                MediaResultCode resultCode = mediaRenderControl.MediaStreamStop(paneId);
+                if (resultCode != MediaResultCode.Success)
                 {
-                    VideoEdge4ClientTrace.WriteLine(httpCode.ToString());
+                    VideoEdge4ClientTrace.WriteLine(resultCode.ToString());
                 }
-                httpCode = mediaRenderControl.MediaStreamRender(paneId, streamUri);
-                if (httpCode != MediaResultCode.Success)
+                resultCode = mediaRenderControl.MediaStreamRender(paneId, streamUri);
+                if (resultCode != MediaResultCode.Success)
                 {
-                    VideoEdge4ClientTrace.WriteLine(httpCode.ToString());
+                    VideoEdge4ClientTrace.WriteLine(resultCode.ToString());
                 }
             }
         }
@@ -1846,19 +1838,17 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
             if (mediaRenderControl != null)
             {
 
-                MediaResultCode httpCode = (MediaResultCode)(-9999);
-                httpCode = mediaRenderControl.MediaStreamStop(paneId);
-                if (httpCode != MediaResultCode.Success)
+                MediaResultCode resultCode = mediaRenderControl.MediaStreamStop(paneId);
+                if (resultCode != MediaResultCode.Success)
                 {
-                    VideoEdge4ClientTrace.WriteLine(httpCode.ToString());
+                    VideoEdge4ClientTrace.WriteLine(resultCode.ToString());
                 }
             }
         }
 
         private string BuildVideoEdgeNvrUri(int cameraIndex)
         {
-            string uri = "";
-            uri = "nvr://";
+            string uri = "nvr://";
             if (!string.IsNullOrEmpty(userName))
             {
                 uri += userName;
@@ -2023,8 +2013,8 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
                 errorMessage = Resources.MessageRetrievalErrorTransferDriveFull;
             }
 
-            MessageBoxDelegate p = VE4MessageBox;
-            base.Invoke(p, errorMessage);
+            MessageBoxDelegate showMessage = VE4MessageBox;
+            base.Invoke(showMessage, errorMessage);
             ShowProgressBar(false);
             ControlButtonDelegate clipRetrievalErrorTransfer = delegate
             {
@@ -2389,7 +2379,7 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
             if (_recorder != null)
             {
                 if (Marshal.IsComObject(_recorder))
-                Marshal.FinalReleaseComObject(_recorder);
+                    Marshal.FinalReleaseComObject(_recorder);
                 _recorder = null;
             }
             if (mediaRenderControl != null)
@@ -2416,11 +2406,11 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
             }
             if (_cameras != null)
             {
-                foreach (IDataServiceObject deleted in _cameras)
+                foreach (IDataServiceObject camera in _cameras)
                 {
-                    if (deleted != null)
+                    if (camera != null)
                     {
-                        deleted.Dispose();
+                        camera.Dispose();
                     }
                 }
                 _cameras.Clear();
@@ -2449,11 +2439,11 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
             }
             if (_servers != null)
             {
-                foreach (IDataServiceObject deleted in _servers)
+                foreach (IDataServiceObject server in _servers)
                 {
-                    if (deleted != null)
+                    if (server != null)
                     {
-                        deleted.Dispose();
+                        server.Dispose();
                     }
                 }
                 _servers.Clear();
@@ -2556,11 +2546,11 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
             }
             else if (_tourView != null)
             {
-                foreach (var i in _servers)
+                foreach (var server in _servers)
                 {
-                    if ((i != null) && i.IPAddress.Equals(videoServerAddress))
+                    if ((server != null) && server.IPAddress.Equals(videoServerAddress))
                     {
-                        serverStatus = i.Online;
+                        serverStatus = server.Online;
                         break;
                     }
                 }

@@ -68,17 +68,17 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
             {
                 if (DataObjects.Count == 1)
                 {
-                    VideoEdge4VideoServer ver = DataObjects[0] as VideoEdge4VideoServer;
+                    VideoEdge4VideoServer videoServer = DataObjects[0] as VideoEdge4VideoServer;
 
-                    if (ver != null)
+                    if (videoServer != null)
                     {
-                        if (ver.Online == false)
+                        if (videoServer.Online == false)
                         {
                             stateEnumValue = (int)VideoEdge4VideoServerMonitorState.Offline;
                         }
                         else
                         {
-                            stateEnumValue = (int)ver.VE4ServerMonitorState;
+                            stateEnumValue = (int)videoServer.VE4ServerMonitorState;
                         }
                     }
                 }

@@ -300,13 +300,13 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
             if (_recorder != null)
             {
                 if (Marshal.IsComObject(_recorder))
-                Marshal.FinalReleaseComObject(_recorder);
+                    Marshal.FinalReleaseComObject(_recorder);
                 _recorder = null;
             }
 
             // Create an AD recorder object
-            RecorderFactory clsRecorderFactory = new RecorderFactory();
-            _recorder = ((IRecorderFactory3)clsRecorderFactory).CreateVideoEdgeNvr(videoServerIP, userName, password, adminPort) as RecorderClass;
+            RecorderFactory recorderFactory = new RecorderFactory();
+            _recorder = ((IRecorderFactory3)recorderFactory).CreateVideoEdgeNvr(videoServerIP, userName, password, adminPort) as RecorderClass;
         }
 
         void IClientComponentControlEvents.Saving(object sender, SaveObjectEventArgs args)
@@ -330,15 +330,14 @@ namespace CalmeLio.Client.VideoEdge4.ClientComponent
 
         private void ValidateServerData(object sender, SaveObjectEventArgs args)
         {
-            object[] args1 = new object[] { this.IPAddress.Text };
-            IDataServiceCollection col = ClientServerConnection.Instance.FindCollection(typeof(VideoServer), "IPAddress = ?", args1) as IDataServiceCollection;
+            IDataServiceCollection col = ClientServerConnection.Instance.FindCollection(typeof(VideoServer), "IPAddress = ?", new object[] { this.IPAddress.Text }) as IDataServiceCollection;
 
             if (col != null && col.Count > 0)
             {
-                VideoServer createdServer = DataObject as VideoServer;
-                foreach (VideoServer newServer in col)
+                VideoServer editedServer = DataObject as VideoServer;
+                foreach (VideoServer server in col)
                 {
-                    if (!newServer.Template && newServer.ObjectID != createdServer.ObjectID)
+                    if (!server.Template && server.ObjectID != editedServer.ObjectID)
                     {
                         videoServerErrorProvider.SetError(IPAddress, global::CalmeLio.Client.VideoEdge4.ClientComponent.Properties.Resources.DuplicateIP);
                         args.CancelArgs.Cancel = true;
