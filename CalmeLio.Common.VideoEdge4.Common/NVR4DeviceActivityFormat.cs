@@ -278,7 +278,7 @@ namespace CalmeLio.Common.VideoEdge4.Common
     /// VE4 journal message, server switched to backup server.
     /// </summary>
     /// <seealso cref="DeviceActivityMessageFormats"/>
-    public class DSCDeviceActivityFormatSwitchedToBackupServer : NVR4DeviceActivityFormat
+    public class VE4DeviceActivityFormatSwitchedToBackupServer : NVR4DeviceActivityFormat
     {
         /// <inheritdoc />
         public override int MessageId
